@@ -725,9 +725,6 @@ namespace ZENTALIX.DigiLini
 			else
 			{
 				this.Opacity = 1;
-				// The vertical ruler is set back to full opacity only if it is visible. A hidden
-				// one keeps 0.7.
-				if (mfvform.Visible == true)
 				mfvform.Opacity = 1;
 				
 				opacityb = false;
@@ -745,15 +742,15 @@ namespace ZENTALIX.DigiLini
 				}
 			else
 				{
-					// On first run, the tray click opens help only once. After that, clicks do
-					// nothing until the marker file exists.
+					// On first run, the first tray click also opens help. Every click restores both
+					// rulers.
 					if (helpformvis == true)
 					{
 						helpform.Visible = true;
-						mfvform.Visible = true;
-						this.Visible = true;
 						helpformvis = false;
 					}
+					mfvform.Visible = true;
+					this.Visible = true;
 			
 				}
 			

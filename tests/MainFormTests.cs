@@ -111,26 +111,34 @@ namespace ZENTALIX.DigiLini.Tests
 		}
 
 		[Fact]
-		public void HandleResizesFromTheWidthAtPressWithinTheMinimum()
+		public void HandleResizesFromTheWidthAtPressWithinMinimumAndMaximumSize()
 		{
 			Control handle = Get<Control>(form, "movebright");
 			MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
-			Cursor.Position = new Point(900, 500);
 			int width = form.Width;
+			Cursor.Position = new Point(1800, 500);
 			Raise(handle, "OnMouseDown", left);
-
-			Cursor.Position = new Point(700, 500);
-			Raise(handle, "OnMouseMove", left);
-			Assert.Equal(width - 200, form.Width);
-
+			foreach (int x in new int[] { 1700, 1750 })
+			{
+				Cursor.Position = new Point(x, 500);
+				Raise(handle, "OnMouseMove", left);
+				Assert.Equal(width + x - 1800, form.Width);
+			}
 			Cursor.Position = new Point(0, 500);
 			Raise(handle, "OnMouseMove", left);
-			Assert.Equal(Math.Max(424, width - 900), form.Width);
+			Assert.Equal(424, form.Width);
 
 			Raise(handle, "OnMouseUp", left);
-			Cursor.Position = new Point(950, 500);
+			Cursor.Position = new Point(1900, 500);
 			Raise(handle, "OnMouseMove", left);
-			Assert.Equal(Math.Max(424, width - 900), form.Width);
+			Assert.Equal(424, form.Width);
+
+			form.Width = 4000;
+			Cursor.Position = new Point(0, 500);
+			Raise(handle, "OnMouseDown", left);
+			Cursor.Position = new Point(1900, 500);
+			Raise(handle, "OnMouseMove", left);
+			Assert.Equal(5000, form.Width);
 		}
 
 		[Fact]

@@ -30,6 +30,7 @@ namespace ZENTALIX.DigiLini.Tests
 		{
 			form.Dispose();
 			Environment.CurrentDirectory = oldFolder;
+			Directory.Delete(folder, true);
 		}
 
 		static T Get<T>(object o, string name)

@@ -42,6 +42,7 @@ namespace Digilini
 				"- Hold and drag to the left/right: the handle at the right end sets the ruler's width.\r\n\r\n" +
 				"Press on the ruler's scale or body and drag to move it. The vertical ruler measures " +
 				"down from its top edge and is moved the same way.\r\n\r\n" +
+				"The logo opens the vendor's site.\r\n\r\n" +
 				"The tray icon: a click brings the rulers back; its menu has #About, - Minimize and " +
 				"X Close.";
 			// 

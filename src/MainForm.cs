@@ -44,6 +44,7 @@ namespace ZENTALIX.DigiLini
 		private System.Windows.Forms.PictureBox minimbutton;
 		private System.Windows.Forms.PictureBox quitbutton;
 		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.PictureBox pictureBox1;
 		private System.Windows.Forms.PictureBox movebright;
 		private System.Windows.Forms.Panel panel1;
 		private System.Windows.Forms.PictureBox aboutb;
@@ -96,6 +97,7 @@ namespace ZENTALIX.DigiLini
 			this.Transbutton = new System.Windows.Forms.PictureBox();
 			this.panel2 = new System.Windows.Forms.Panel();
 			this.label1 = new System.Windows.Forms.Label();
+			this.pictureBox1 = new System.Windows.Forms.PictureBox();
 			this.panel3 = new System.Windows.Forms.Panel();
 			this.panel1 = new System.Windows.Forms.Panel();
 			this.PixelsLabel = new System.Windows.Forms.Label();
@@ -107,6 +109,7 @@ namespace ZENTALIX.DigiLini
 			((System.ComponentModel.ISupportInitialize)(this.minimbutton)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.quitbutton)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.Transbutton)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
 			this.panel2.SuspendLayout();
 			this.panel3.SuspendLayout();
 			this.panel1.SuspendLayout();
@@ -313,6 +316,7 @@ namespace ZENTALIX.DigiLini
 			// panel2
 			// 
 			this.panel2.BackColor = System.Drawing.Color.Transparent;
+			this.panel2.Controls.Add(this.pictureBox1);
 			this.panel2.Controls.Add(this.label1);
 			this.panel2.Controls.Add(this.panel3);
 			this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -334,6 +338,19 @@ namespace ZENTALIX.DigiLini
 			this.label1.TabIndex = 25;
 			this.label1.Text = "DigiLini";
 			this.label1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Moveform_MouseDown);
+			// 
+			// pictureBox1
+			// 
+			this.pictureBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+			this.pictureBox1.Cursor = System.Windows.Forms.Cursors.Hand;
+			this.pictureBox1.Image = this.imageList2.Images[0];
+			this.pictureBox1.Location = new System.Drawing.Point(6, 4);
+			this.pictureBox1.Name = "pictureBox1";
+			this.pictureBox1.Size = new System.Drawing.Size(64, 24);
+			this.pictureBox1.TabIndex = 26;
+			this.pictureBox1.TabStop = false;
+			this.toolTip1.SetToolTip(this.pictureBox1, "www.vendor.example");
+			this.pictureBox1.Click += new System.EventHandler(this.PictureBox1Click);
 			// 
 			// panel3
 			// 
@@ -415,6 +432,7 @@ namespace ZENTALIX.DigiLini
 			((System.ComponentModel.ISupportInitialize)(this.minimbutton)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.quitbutton)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.Transbutton)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
 			this.panel2.ResumeLayout(false);
 			this.panel2.PerformLayout();
 			this.panel3.ResumeLayout(false);

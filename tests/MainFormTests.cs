@@ -250,6 +250,20 @@ namespace ZENTALIX.DigiLini.Tests
 		}
 
 		[Fact]
+		public void LogoInTheLowerBandIsJoinedToPictureBox1Click()
+		{
+			PictureBox logo = Get<PictureBox>(form, "pictureBox1");
+			Assert.Same(Get<Control>(form, "panel2"), logo.Parent);
+			Assert.Equal(Pixel(Get<ImageList>(form, "imageList2").Images[0]), Pixel(logo.Image));
+
+			// Mono 6.8 cannot open a URL with Process.Start (mono/mono#19836), so here the click ends
+			// in that call's Win32Exception; on Windows the browser opens the site.
+			Exception e = Assert.Throws<TargetInvocationException>(() => Raise(logo, "OnClick", EventArgs.Empty)).InnerException;
+			Assert.IsType<System.ComponentModel.Win32Exception>(e);
+			Assert.Contains("PictureBox1Click", e.StackTrace);
+		}
+
+		[Fact]
 		public void HoverSwapsEachButtonToItsSecondImageAndBack()
 		{
 			ImageList images = Get<ImageList>(form, "imageList1");

@@ -444,8 +444,8 @@ namespace ZENTALIX.DigiLini
 		#endregion
 		
 		/// <summary>
-		/// Shows the loading window modally on its own thread, so the main form's load is not held
-		/// by it.
+		/// Shows the loading window modally on its own thread, which ends when the window closes
+		/// itself; the main form's load waits for that before it goes on.
 		/// </summary>
 		private void SplashForm() 
 		{
@@ -478,7 +478,7 @@ namespace ZENTALIX.DigiLini
 			Thread oThread= new Thread(new ThreadStart(SplashForm));
 			oThread.Start();
 			System.Threading.Thread.Sleep(1200);
-			oThread.Abort();
+			oThread.Join();
 			
 			mfvform.Visible = true;
 
@@ -532,7 +532,7 @@ namespace ZENTALIX.DigiLini
 				FileInfo dllfile = new FileInfo("userdigi.dll");
 				// Creates the first-run marker so later starts skip the balloon and the
 				// help-on-click.
-				dllfile.Create();
+				dllfile.Create().Close();
 				Balon.Visible = false;
 				Application.Exit();
 
@@ -630,7 +630,8 @@ namespace ZENTALIX.DigiLini
 			g.DrawLine(pn,p3a,p3b);
 			System.Drawing.Font nf = new System.Drawing.Font("Verdana", 8);
 			b = Convert.ToString(c2);
-			g.DrawString(b, nf, new SolidBrush(Color.Black),t1,35);
+			g.DrawString(b, nf, Brushes.Black,t1,35);
+			nf.Dispose();
 			c2 = Convert.ToInt32(b);
 			t1 = t1 + 50;
 			p1 = p1 + 10;
@@ -638,6 +639,7 @@ namespace ZENTALIX.DigiLini
 			p2 = p2 + 5;
 			c2 = c2 + 50;
 			}
+			pn.Dispose();
 		}
 		void pictureBox2_MouseMove(object sender, MouseEventArgs e)
 		{

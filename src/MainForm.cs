@@ -248,11 +248,11 @@ namespace ZENTALIX.DigiLini
 			this.movebright.TabIndex = 38;
 			this.movebright.TabStop = false;
 			this.toolTip1.SetToolTip(this.movebright, "Hold and drag to the left/right.");
-			this.movebright.MouseLeave += new System.EventHandler(this.pictureBox2_MouseLeave);
-			this.movebright.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox2_MouseMove);
-			this.movebright.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox2_MouseDown);
-			this.movebright.MouseHover += new System.EventHandler(this.pictureBox2_MouseHover);
-			this.movebright.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox2_MouseUp);
+			this.movebright.MouseLeave += new System.EventHandler(this.movebright_MouseLeave);
+			this.movebright.MouseMove += new System.Windows.Forms.MouseEventHandler(this.movebright_MouseMove);
+			this.movebright.MouseDown += new System.Windows.Forms.MouseEventHandler(this.movebright_MouseDown);
+			this.movebright.MouseHover += new System.EventHandler(this.movebright_MouseHover);
+			this.movebright.MouseUp += new System.Windows.Forms.MouseEventHandler(this.movebright_MouseUp);
 			// 
 			// helpbutton
 			// 
@@ -423,7 +423,7 @@ namespace ZENTALIX.DigiLini
 			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
 			this.Text = "Digilini Beta v1.00";
 			this.TopMost = true;
-			this.Load += new System.EventHandler(this.Form1_Load);
+			this.Load += new System.EventHandler(this.MainForm_Load);
 			this.contextMenuStrip1.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.vertb)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aboutb)).EndInit();
@@ -471,7 +471,7 @@ namespace ZENTALIX.DigiLini
 		    this.Location = new Point(f, g);
 		}
 		
-		void Form1_Load(object sender, EventArgs e)
+		void MainForm_Load(object sender, EventArgs e)
 		{
 			
 			//make splash
@@ -641,7 +641,7 @@ namespace ZENTALIX.DigiLini
 			}
 			pn.Dispose();
 		}
-		void pictureBox2_MouseMove(object sender, MouseEventArgs e)
+		void movebright_MouseMove(object sender, MouseEventArgs e)
 		{
 			// Both points are in screen coordinates, so the handle moving with the right edge does
 			// not skew the delta. Example: pressed at X=800 with width 1000, cursor now at 850
@@ -649,7 +649,7 @@ namespace ZENTALIX.DigiLini
 			if (_mouseDown) this.Width = System.Windows.Forms.Cursor.Position.X - _mousePos.X + _width;
 		}
 		
-		void pictureBox2_MouseDown(object sender, MouseEventArgs e)
+		void movebright_MouseDown(object sender, MouseEventArgs e)
 		{
 		  _mousePos = System.Windows.Forms.Cursor.Position;
 
@@ -660,17 +660,17 @@ namespace ZENTALIX.DigiLini
 		
 		}
 		
-		void pictureBox2_MouseUp(object sender, MouseEventArgs e)
+		void movebright_MouseUp(object sender, MouseEventArgs e)
 		{
 			_mouseDown = false;
 		}
 		
-		void pictureBox2_MouseHover(object sender, EventArgs e)
+		void movebright_MouseHover(object sender, EventArgs e)
 		{
 		movebright.Image = imageList1.Images[1];
 		}
 		
-		void pictureBox2_MouseLeave(object sender, EventArgs e)
+		void movebright_MouseLeave(object sender, EventArgs e)
 		{
 		movebright.Image = imageList1.Images[0];
 		}

@@ -607,37 +607,28 @@ namespace ZENTALIX.DigiLini
 			// One pass per 5 pixels of panel width, so short ticks reach the right edge. Each pass
 			// draws a 15px tick every 5px, a 25px tick every 10px and a 35px tick with a label
 			// every 50px.
-			int px2 = panel1.Width / 5;
+			int passes = panel1.Width / 5;
 			Pen pn = new Pen(Color.Black); 
-			int p1 = 10;
-			int t1 = 40;
-			int c1 = 50;
-			int p2 = 5;
-			int c2 = 50;
-			string b = "";
+			int tick10 = 10;
+			int labelx = 40;
+			int tick50 = 50;
+			int tick5 = 5;
+			int label = 50;
 			// First pass: ticks at x=5, 10 and 50, with "50" drawn at x=40, 10px left of its tick.
-			for (int x = 0 ; x <= px2 ; x++ )
+			for (int x = 0 ; x <= passes ; x++ )
 			{
 			Graphics g = pe.Graphics;
-			Point p1a = new Point(p1,0);
-			Point p1b = new Point(p1,25);
-			Point p2a = new Point(c1,0);
-			Point p2b = new Point(c1,35);
-			Point p3a = new Point(p2,0);
-			Point p3b = new Point(p2,15);
-			g.DrawLine(pn,p1a,p1b);
-			g.DrawLine(pn,p2a,p2b);
-			g.DrawLine(pn,p3a,p3b);
+			g.DrawLine(pn,tick10,0,tick10,25);
+			g.DrawLine(pn,tick50,0,tick50,35);
+			g.DrawLine(pn,tick5,0,tick5,15);
 			System.Drawing.Font nf = new System.Drawing.Font("Verdana", 8);
-			b = Convert.ToString(c2);
-			g.DrawString(b, nf, Brushes.Black,t1,35);
+			g.DrawString(Convert.ToString(label), nf, Brushes.Black,labelx,35);
 			nf.Dispose();
-			c2 = Convert.ToInt32(b);
-			t1 = t1 + 50;
-			p1 = p1 + 10;
-			c1 = c1 + 50;
-			p2 = p2 + 5;
-			c2 = c2 + 50;
+			labelx = labelx + 50;
+			tick10 = tick10 + 10;
+			tick50 = tick50 + 50;
+			tick5 = tick5 + 5;
+			label = label + 50;
 			}
 			pn.Dispose();
 		}

@@ -457,7 +457,7 @@ namespace ZENTALIX.DigiLini
 		public MainForm()
 		{
 			InitializeComponent();
-			int w, h, f, g;
+			int w, h, x, y;
 			
 			w = Screen.PrimaryScreen.Bounds.Width;
 			h = Screen.PrimaryScreen.Bounds.Height;
@@ -465,10 +465,10 @@ namespace ZENTALIX.DigiLini
 			// 90% of the primary screen width, with the left gap set to half of the remaining 10%
 			// so the ruler is centred. Example 1920x1080: width 1728, x=96, y=756.
 			this.Width = System.Convert.ToInt32(w * 0.90);
-			g = System.Convert.ToInt32(h * 0.70);
-			f = System.Convert.ToInt32(w * 0.10 / 2);
+			y = System.Convert.ToInt32(h * 0.70);
+			x = System.Convert.ToInt32(w * 0.10 / 2);
 
-		    this.Location = new Point(f, g);
+		    this.Location = new Point(x, y);
 		}
 		
 		void MainForm_Load(object sender, EventArgs e)

@@ -70,8 +70,8 @@ namespace Digilini
 			Graphics g = pe.Graphics;
 			for (int y = 5; y <= panel1.Height; y = y + 5)
 			{
-				int l = (y % 50 == 0) ? 35 : (y % 10 == 0) ? 25 : 15;
-				g.DrawLine(Pens.Black, 0, y, l, y);
+				int length = (y % 50 == 0) ? 35 : (y % 10 == 0) ? 25 : 15;
+				g.DrawLine(Pens.Black, 0, y, length, y);
 				if (y % 50 == 0)
 					g.DrawString(Convert.ToString(y), this.Font, Brushes.Black, 37, y - 7);
 			}

@@ -9,7 +9,7 @@ using Xunit;
 namespace ZENTALIX.DigiLini.Tests
 {
 	/// <summary>
-	/// The jobs of the ruler, each through the handlers that MainForm joins to its controls. Each test
+	/// What the ruler does, each through the handlers that MainForm joins to its controls. Each test
 	/// runs in a new working folder, where the first-run marker userdigi.dll is kept.
 	/// </summary>
 	public class MainFormTests : IDisposable
